@@ -1244,6 +1244,11 @@ namespace MatrixReckoner
         /// </summary>
         public double detr(double[,] a, int i)
         {
+            if (i == 0)
+            {
+                return 1;
+            }
+
             if (i == 1)
             {
                 return a[i - 1, i - 1];
