@@ -1176,6 +1176,7 @@ namespace MatrixReckoner
             cbrush[1].Color = Colors.LightGray;
 
             cbrush[0].Color = Colors.White;
+            outputGrid.Children.Remove(outGrid);
             outGrid = new Grid();
             outGrid.VerticalAlignment = System.Windows.VerticalAlignment.Center;
             outGrid.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;
