@@ -84,7 +84,7 @@ namespace MatrixReckoner
         /// Runs when the size is chosen for matrix A. Items read "RXC  Matrix", and the single
         /// digits at offsets 0 and 2 give the row and column counts. Both counts are 1–6, so they
         /// fit the 6×6 arrays. The "Select Order" placeholder makes int.Parse throw. The empty
-        /// catch then leaves both input grids removed and builds nothing.
+        /// catch then leaves both input grids removed, A's size unset (-1) and builds nothing.
         /// </summary>
         private void combox_handler(object sender, SelectionChangedEventArgs e)
         {
@@ -93,6 +93,8 @@ namespace MatrixReckoner
             // stacking.
             inputGrid1.Children.Remove(inGrid1);
             inputGrid2.Children.Remove(inGrid2);
+            matARow = -1;
+            matACol = -1;
             ComboBox combox = (sender as ComboBox);
             ComboBoxItem combo_item = (sender as ComboBox).SelectedItem as ComboBoxItem;
             string str = (string)(combo_item.Content);
@@ -166,7 +168,7 @@ namespace MatrixReckoner
                         }
                         // The handler is attached only after the items are added and before
                         // SelectedIndex is set. Selecting the placeholder therefore goes through
-                        // mulcb_handler, whose parse fails silently.
+                        // mulcb_handler, whose parse fails silently and leaves B's size unset.
                         combox2.SelectionChanged += mulcb_handler;
                         combox2.VerticalAlignment = System.Windows.VerticalAlignment.Top;
                         LinearGradientBrush lb = new LinearGradientBrush();
@@ -407,6 +409,8 @@ namespace MatrixReckoner
         private void mulcb_handler(object sender, SelectionChangedEventArgs e)
         {
             inputGrid2.Children.Remove(inGrid2);
+            matBRow = -1;
+            matBCol = -1;
 
             ComboBox combox = (sender as ComboBox);
             ComboBoxItem combo_item = (sender as ComboBox).SelectedItem as ComboBoxItem;
