@@ -84,15 +84,17 @@ namespace MatrixReckoner
         /// Runs when the size is chosen for matrix A. Items read "RXC  Matrix", and the single
         /// digits at offsets 0 and 2 give the row and column counts. Both counts are 1–6, so they
         /// fit the 6×6 arrays. The "Select Order" placeholder makes int.Parse throw. The empty
-        /// catch then leaves both input grids removed, A's size unset (-1) and builds nothing.
+        /// catch then leaves both input grids and B's selector removed, A's size unset (-1) and
+        /// builds nothing.
         /// </summary>
         private void combox_handler(object sender, SelectionChangedEventArgs e)
         {
             
-            // The old cell grids are detached first, so a size change replaces them instead of
-            // stacking.
+            // The old cell grids and B's selector are detached first, so a size change replaces
+            // them instead of stacking.
             inputGrid1.Children.Remove(inGrid1);
             inputGrid2.Children.Remove(inGrid2);
+            inputGrid2.Children.Remove(inGrid2CB);
             matARow = -1;
             matACol = -1;
             ComboBox combox = (sender as ComboBox);
