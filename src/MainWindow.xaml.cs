@@ -1078,9 +1078,12 @@ namespace MatrixReckoner
                     {
                         // The determinant is shown as text in the output area, not as a grid. The
                         // earlier label is detached first, so re-adding the same Label instance
-                        // does not fail for already having a parent.
+                        // does not fail for already having a parent. An earlier result grid and
+                        // its caption are cleared too, as a keystroke would.
                         double deter = detr(matA, matARow);
                         outputGrid.Children.Remove(detAnsLabel);
+                        labelOutputGrid.Content = "";
+                        outputGrid.Children.Remove(outGrid);
                         string str = "Determinant = " + deter;
                         detAnsLabel.Content = str;
                         detAnsLabel.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
