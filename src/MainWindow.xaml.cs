@@ -98,7 +98,7 @@ namespace MatrixReckoner
             matARow = -1;
             matACol = -1;
             ComboBox combox = (sender as ComboBox);
-            ComboBoxItem combo_item = (sender as ComboBox).SelectedItem as ComboBoxItem;
+            ComboBoxItem combo_item = combox.SelectedItem as ComboBoxItem;
             string str = (string)(combo_item.Content);
             try
             {
@@ -415,7 +415,7 @@ namespace MatrixReckoner
             matBCol = -1;
 
             ComboBox combox = (sender as ComboBox);
-            ComboBoxItem combo_item = (sender as ComboBox).SelectedItem as ComboBoxItem;
+            ComboBoxItem combo_item = combox.SelectedItem as ComboBoxItem;
             string str = (string)(combo_item.Content);
             try
             {
@@ -881,7 +881,7 @@ namespace MatrixReckoner
                     {
                         for (j = 0; j < matACol; j++)
                         {
-                            matA[i, j] = Convert.ToDouble(Convert.ToDouble((inTB1[i, j]).Text));
+                            matA[i, j] = Convert.ToDouble(inTB1[i, j].Text);
 
 
 
@@ -893,7 +893,7 @@ namespace MatrixReckoner
                     {
                         for (j = 0; j < matBCol; j++)
                         {
-                            matB[i, j] = Convert.ToDouble(Convert.ToDouble((inTB2[i, j]).Text));
+                            matB[i, j] = Convert.ToDouble(inTB2[i, j].Text);
 
 
 
@@ -965,7 +965,7 @@ namespace MatrixReckoner
                     {
                         for (j = 0; j < matACol; j++)
                         {
-                            matA[i, j] = Convert.ToDouble(Convert.ToDouble((inTB1[i, j]).Text));
+                            matA[i, j] = Convert.ToDouble(inTB1[i, j].Text);
 
 
 
