@@ -102,15 +102,13 @@ namespace MatrixReckoner
             string str = (string)(combo_item.Content);
             try
             {
-                // Despite their names, 'col' holds the first digit (rows) and 'row' the second
-                // (columns). The assignments below undo the swap.
-                int row = int.Parse(str.Substring(2, 1));
-                int col = int.Parse(str.Substring(0, 1));
+                int col = int.Parse(str.Substring(2, 1));
+                int row = int.Parse(str.Substring(0, 1));
                 
-                matARow = col;
-                matACol = row;
+                matARow = row;
+                matACol = col;
 
-                matrGenerator(col, row);
+                matrGenerator(row, col);
                 // opcode 1 = add, 2 = subtract, 3 = multiply, 4 = transpose, 5 = inverse, 6 =
                 // determinant. Only 1–3 need a second matrix.
                 if (opcode <= 3)
@@ -130,20 +128,20 @@ namespace MatrixReckoner
 
                         // Addition and subtraction need B to be the same shape as A. B's selector
                         // therefore offers only that one size, and its grid is built at once.
-                        matBRow = col;
-                        matBCol = row;
+                        matBRow = row;
+                        matBCol = col;
 
                         inGrid2CB = new ComboBox();
                         ComboBox combox2 = inGrid2CB;
                         ComboBoxItem combox2fir = new ComboBoxItem();
-                        string fircontent = col + "X" + row + "  Matrix";
+                        string fircontent = row + "X" + col + "  Matrix";
                         combox2fir.Content = fircontent;
                         combox2.Items.Add(combox2fir);
 
                         combox2.SelectedIndex = 0;
                         combox2.VerticalAlignment = System.Windows.VerticalAlignment.Top;
                         inputGrid2.Children.Add(combox2);
-                        matrGenerator1(col, row);
+                        matrGenerator1(row, col);
 
                     }
                     else if (opcode == 3)
@@ -164,7 +162,7 @@ namespace MatrixReckoner
                         {
                             combox2fir[i] = new ComboBoxItem();
 
-                            string fircontent = row + "X" + i + "  Matrix";
+                            string fircontent = col + "X" + i + "  Matrix";
                             combox2fir[i].Content = fircontent;
                             combox2.Items.Add(combox2fir[i]);
                         }
@@ -419,12 +417,12 @@ namespace MatrixReckoner
             string str = (string)(combo_item.Content);
             try
             {
-                int row = int.Parse(str.Substring(2, 1));
-                int col = int.Parse(str.Substring(0, 1));
-                matBRow = col;
-                matBCol = row;
+                int col = int.Parse(str.Substring(2, 1));
+                int row = int.Parse(str.Substring(0, 1));
+                matBRow = row;
+                matBCol = col;
 
-                matrGenerator1(col, row);
+                matrGenerator1(row, col);
 
             }
             catch
