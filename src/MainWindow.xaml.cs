@@ -264,9 +264,9 @@ namespace MatrixReckoner
         }
 
         /// <summary>
-        /// Key filter for every grid cell. Setting e.Handled = true swallows the key, so allow ==
-        /// true means the key is blocked. Digits, numpad digits and Tab always pass. Any key
-        /// outside the listed set keeps allow true and is rejected.
+        /// Key filter for every grid cell. Setting e.Handled = true swallows the key. Digits,
+        /// numpad digits and Tab always pass. Any key outside the listed set keeps block true and
+        /// is rejected.
         /// </summary>
         public void text_changed(object sender, System.Windows.Input.KeyEventArgs e)
         {
@@ -275,7 +275,7 @@ namespace MatrixReckoner
             labelOutputGrid.Content = "";
             TextBox tbox = (sender as TextBox);
             outputGrid.Children.Remove(outGrid);
-            bool allow = true;
+            bool block = true;
             if ((e.Key >= Key.D0 && e.Key <= Key.D9) || (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9) || (e.Key == Key.Subtract || e.Key == Key.Decimal || e.Key == Key.Tab || e.Key == Key.OemMinus || e.Key == Key.OemPeriod))
             {
                 string tmp = tbox.Text;
@@ -288,7 +288,7 @@ namespace MatrixReckoner
                     {
                         if (tmp.Length == 0)
                         {
-                            allow = false;
+                            block = false;
                         }
 
                     }
@@ -307,7 +307,7 @@ namespace MatrixReckoner
                     {
                         if (tmp.IndexOf('.') == -1)
                         {
-                            allow = false;
+                            block = false;
                         }
 
                     }
@@ -315,7 +315,7 @@ namespace MatrixReckoner
 
                     else
                     {
-                        allow = false;
+                        block = false;
                     }
 
 
@@ -328,7 +328,7 @@ namespace MatrixReckoner
 
             }
 
-            if (allow)
+            if (block)
             {
                 e.Handled = true;
 
