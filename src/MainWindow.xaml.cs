@@ -240,7 +240,7 @@ namespace MatrixReckoner
                     LabelsArray[i, j].Background = cbrush[(i + j) % 2];
                     LabelsArray[i, j].FontSize = 14;
                     LabelsArray[i, j].VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
-                    LabelsArray[i, j].KeyDown += new System.Windows.Input.KeyEventHandler(text_changed);
+                    LabelsArray[i, j].KeyDown += new System.Windows.Input.KeyEventHandler(cell_KeyDown);
 
 
 
@@ -268,7 +268,7 @@ namespace MatrixReckoner
         /// numpad digits and Tab always pass. Any key outside the listed set keeps block true and
         /// is rejected.
         /// </summary>
-        public void text_changed(object sender, System.Windows.Input.KeyEventArgs e)
+        public void cell_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
             // Any keystroke clears the previous result label and output grid, so a stale answer
             // never sits beside edited inputs.
@@ -381,7 +381,7 @@ namespace MatrixReckoner
                     LabelsArray[i, j].Background = cbrush[(i + j) % 2];
                     LabelsArray[i, j].FontSize = 14;
                     LabelsArray[i, j].VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
-                    LabelsArray[i, j].KeyDown += new System.Windows.Input.KeyEventHandler(text_changed);
+                    LabelsArray[i, j].KeyDown += new System.Windows.Input.KeyEventHandler(cell_KeyDown);
 
 
                     Grid.SetRow(LabelsArray[i, j], i);
@@ -1212,7 +1212,7 @@ namespace MatrixReckoner
                     LabelsArray[i, j].Background = cbrush[(i + j) % 2];
                     LabelsArray[i, j].FontSize = 14;
                     LabelsArray[i, j].VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
-                    LabelsArray[i, j].KeyDown += new System.Windows.Input.KeyEventHandler(text_changed);
+                    LabelsArray[i, j].KeyDown += new System.Windows.Input.KeyEventHandler(cell_KeyDown);
 
 
 
