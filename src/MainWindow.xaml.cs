@@ -1272,13 +1272,13 @@ namespace MatrixReckoner
                     // row 0.
                     if ((1 + j + 1) % 2 == 0)
                     {
-                        // cofactor takes a 1-based column, hence j + 1.
-                        temp = temp + a[0, j] * detr(cofactor(a, i, j + 1), i - 1);
+                        // minor takes a 1-based column, hence j + 1.
+                        temp = temp + a[0, j] * detr(minor(a, i, j + 1), i - 1);
                     }
 
                     else
                     {
-                        temp = temp - a[0, j] * detr(cofactor(a, i, j + 1), i - 1);
+                        temp = temp - a[0, j] * detr(minor(a, i, j + 1), i - 1);
                     }
                 }
 
@@ -1291,9 +1291,9 @@ namespace MatrixReckoner
 
         /// <summary>
         /// Builds the (ord−1)×(ord−1) minor of a by dropping row 0 and column pos−1. pos is
-        /// 1-based, and the row is always 0, whatever its name suggests.
+        /// 1-based.
         /// </summary>
-        public double[,] cofactor(double[,] a, int ord, int pos)
+        public double[,] minor(double[,] a, int ord, int pos)
         {
 
             double[,] mtemp = new double[ord - 1, ord - 1];
