@@ -449,12 +449,12 @@ namespace MatrixReckoner
 
 
 
-            SolidColorBrush white = new SolidColorBrush();
-            SolidColorBrush wshade = new SolidColorBrush();
+            SolidColorBrush plain = new SolidColorBrush();
+            SolidColorBrush highlight = new SolidColorBrush();
 
-            white.Color = Colors.SlateGray;
+            plain.Color = Colors.SlateGray;
 
-            wshade.Color = Colors.CadetBlue;
+            highlight.Color = Colors.CadetBlue;
             LinearGradientBrush lb = new LinearGradientBrush();
             lb.StartPoint = new Point(0, 0);
             lb.EndPoint = new Point(1, 1);
@@ -469,12 +469,12 @@ namespace MatrixReckoner
             opcode = 1;
 
 
-            addLabel.Background = wshade;
-            sublabel.Background = white;
-            mulLabel.Background = white;
-            detLabel.Background = white;
-            transLabel.Background = white;
-            inverseLabel.Background = white;
+            addLabel.Background = highlight;
+            sublabel.Background = plain;
+            mulLabel.Background = plain;
+            detLabel.Background = plain;
+            transLabel.Background = plain;
+            inverseLabel.Background = plain;
 
             ComboBox combox = new ComboBox();
             combox.SelectedIndex = 0;
@@ -517,12 +517,12 @@ namespace MatrixReckoner
 
 
 
-            SolidColorBrush white = new SolidColorBrush();
-            SolidColorBrush wshade = new SolidColorBrush();
+            SolidColorBrush plain = new SolidColorBrush();
+            SolidColorBrush highlight = new SolidColorBrush();
 
-            white.Color = Colors.SlateGray;
+            plain.Color = Colors.SlateGray;
 
-            wshade.Color = Colors.CadetBlue;
+            highlight.Color = Colors.CadetBlue;
             LinearGradientBrush lb = new LinearGradientBrush();
             lb.StartPoint = new Point(0, 0);
             lb.EndPoint = new Point(1, 1);
@@ -534,12 +534,12 @@ namespace MatrixReckoner
             inputGrid2.Children.Remove(inGrid2CB);
             outputGrid.Children.Remove(detAnsLabel);
             opcode = 2;
-            addLabel.Background = white;
-            sublabel.Background = wshade;
-            mulLabel.Background = white;
-            detLabel.Background = white;
-            transLabel.Background = white;
-            inverseLabel.Background = white;
+            addLabel.Background = plain;
+            sublabel.Background = highlight;
+            mulLabel.Background = plain;
+            detLabel.Background = plain;
+            transLabel.Background = plain;
+            inverseLabel.Background = plain;
 
             ComboBox combox = new ComboBox();
             combox.SelectedIndex = 0;
@@ -582,12 +582,12 @@ namespace MatrixReckoner
             labelMtrixA.Visibility = System.Windows.Visibility.Visible;
             labelMatrixB.Visibility = System.Windows.Visibility.Hidden;
 
-            SolidColorBrush white = new SolidColorBrush();
-            SolidColorBrush wshade = new SolidColorBrush();
+            SolidColorBrush plain = new SolidColorBrush();
+            SolidColorBrush highlight = new SolidColorBrush();
 
-            white.Color = Colors.SlateGray;
+            plain.Color = Colors.SlateGray;
 
-            wshade.Color = Colors.CadetBlue;
+            highlight.Color = Colors.CadetBlue;
             LinearGradientBrush lb = new LinearGradientBrush();
             lb.StartPoint = new Point(0, 0);
             lb.EndPoint = new Point(1, 1);
@@ -600,12 +600,12 @@ namespace MatrixReckoner
             outputGrid.Children.Remove(detAnsLabel);
             opcode = 3;
 
-            addLabel.Background = white;
-            sublabel.Background = white;
-            mulLabel.Background = wshade;
-            detLabel.Background = white;
-            transLabel.Background = white;
-            inverseLabel.Background = white;
+            addLabel.Background = plain;
+            sublabel.Background = plain;
+            mulLabel.Background = highlight;
+            detLabel.Background = plain;
+            transLabel.Background = plain;
+            inverseLabel.Background = plain;
 
             ComboBox combox = new ComboBox();
             combox.SelectedIndex = 0;
@@ -648,12 +648,12 @@ namespace MatrixReckoner
 
             labelMtrixA.Visibility = System.Windows.Visibility.Visible;
             labelMatrixB.Visibility = System.Windows.Visibility.Hidden;
-            SolidColorBrush white = new SolidColorBrush();
-            SolidColorBrush wshade = new SolidColorBrush();
+            SolidColorBrush plain = new SolidColorBrush();
+            SolidColorBrush highlight = new SolidColorBrush();
 
-            white.Color = Colors.SlateGray;
+            plain.Color = Colors.SlateGray;
 
-            wshade.Color = Colors.CadetBlue;
+            highlight.Color = Colors.CadetBlue;
 
             SolidColorBrush yshade = new SolidColorBrush();
             yshade.Color = Colors.LightGoldenrodYellow;
@@ -673,12 +673,12 @@ namespace MatrixReckoner
             lb.GradientStops.Add(new GradientStop(Colors.LightSeaGreen, 1.0));
             inputGrid1.Background = lb;
 
-            addLabel.Background = white;
-            sublabel.Background = white;
-            mulLabel.Background = white;
-            detLabel.Background = white;
-            transLabel.Background = wshade;
-            inverseLabel.Background = white;
+            addLabel.Background = plain;
+            sublabel.Background = plain;
+            mulLabel.Background = plain;
+            detLabel.Background = plain;
+            transLabel.Background = highlight;
+            inverseLabel.Background = plain;
 
             ComboBox combox = new ComboBox();
             combox.SelectedIndex = 0;
@@ -722,11 +722,11 @@ namespace MatrixReckoner
 
             labelMtrixA.Visibility = System.Windows.Visibility.Visible;
             labelMatrixB.Visibility = System.Windows.Visibility.Hidden;
-            SolidColorBrush white = new SolidColorBrush();
-            SolidColorBrush wshade = new SolidColorBrush();
+            SolidColorBrush plain = new SolidColorBrush();
+            SolidColorBrush highlight = new SolidColorBrush();
 
-            white.Color = Colors.SlateGray;
-            wshade.Color = Colors.CadetBlue;
+            plain.Color = Colors.SlateGray;
+            highlight.Color = Colors.CadetBlue;
 
             SolidColorBrush yshade = new SolidColorBrush();
             yshade.Color = Colors.LightGoldenrodYellow;
@@ -748,12 +748,12 @@ namespace MatrixReckoner
             lb.GradientStops.Add(new GradientStop(Colors.LightSeaGreen, 1.0));
             inputGrid1.Background = lb;
 
-            addLabel.Background = white;
-            sublabel.Background = white;
-            mulLabel.Background = white;
-            detLabel.Background = white;
-            transLabel.Background = white;
-            inverseLabel.Background = wshade;
+            addLabel.Background = plain;
+            sublabel.Background = plain;
+            mulLabel.Background = plain;
+            detLabel.Background = plain;
+            transLabel.Background = plain;
+            inverseLabel.Background = highlight;
 
             ComboBox combox = new ComboBox();
             combox.SelectedIndex = 0;
@@ -797,8 +797,8 @@ namespace MatrixReckoner
 
             labelMtrixA.Visibility = System.Windows.Visibility.Visible;
             labelMatrixB.Visibility = System.Windows.Visibility.Hidden;
-            SolidColorBrush white = new SolidColorBrush();
-            SolidColorBrush wshade = new SolidColorBrush();
+            SolidColorBrush plain = new SolidColorBrush();
+            SolidColorBrush highlight = new SolidColorBrush();
             SolidColorBrush yshade = new SolidColorBrush();
             yshade.Color = Colors.LightGoldenrodYellow;
 
@@ -808,8 +808,8 @@ namespace MatrixReckoner
 
 
 
-            white.Color = Colors.SlateGray;
-            wshade.Color = Colors.CadetBlue;
+            plain.Color = Colors.SlateGray;
+            highlight.Color = Colors.CadetBlue;
 
             inputGrid2.Children.Remove(inGrid2CB);
             opcode = 6;
@@ -825,12 +825,12 @@ namespace MatrixReckoner
             inputGrid1.Background = lb;
 
 
-            addLabel.Background = white;
-            sublabel.Background = white;
-            mulLabel.Background = white;
-            detLabel.Background = wshade;
-            transLabel.Background = white;
-            inverseLabel.Background = white;
+            addLabel.Background = plain;
+            sublabel.Background = plain;
+            mulLabel.Background = plain;
+            detLabel.Background = highlight;
+            transLabel.Background = plain;
+            inverseLabel.Background = plain;
 
             ComboBox combox = new ComboBox();
             combox.SelectedIndex = 0;
